@@ -14,7 +14,7 @@ public sealed class EngineExtractor
     public EngineExtractor()
         : this(
             DemoPaths.EngineDirectory,
-            name => System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.mE() + name))
+            name => System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(StringTable.GetString1308() + name))
     {
     }
 
@@ -125,19 +125,19 @@ internal static class OperationResolver
     internal static DemoReadOperation? Resolve(string name) => name switch
     {
         _ when name == StringTable.iN() => new DemoReadOperation(StringTable.iU(), 256, StringTable.iu(), StringTable.iV(), (port, file) => [port, StringTable.CachedString393(), StringTable.DN(), StringTable.IZ(), file]),
-        _ when name == StringTable.@in() => new DemoReadOperation(StringTable.iv(), 524288, StringTable.iW(), StringTable.iw(), (port, file) => [StringTable.IQ(), port, StringTable.CachedString393(), StringTable.Mu(), StringTable.Iq(), StringTable.ic(), StringTable.md(), file]),
-        _ when name == StringTable.iO() => new DemoReadOperation(StringTable.iX(), 524288, StringTable.ix(), StringTable.iY(), (port, file) => [port, StringTable.CachedString393(), StringTable.Mu(), StringTable.Iq(), StringTable.ic(), StringTable.md(), file]),
-        _ when name == StringTable.iQ() => new DemoReadOperation(StringTable.iy(), 512, StringTable.iZ(), StringTable.iz(), (port, file) => [port, StringTable.CachedString393(), StringTable.Mu(), StringTable.Iz(), file]),
-        _ when name == StringTable.io() => new DemoReadOperation(StringTable.JA(), 2097152, StringTable.Ja(), StringTable.JB(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.It(), file]),
-        _ when name == StringTable.ir() => new DemoReadOperation(StringTable.Jb(), 4096, StringTable.JC(), StringTable.Jc(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.iA(), file]),
-        _ when name == StringTable.iS() => new DemoReadOperation(StringTable.JD(), 524288, StringTable.Jd(), StringTable.JE(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.IS(), file]),
-        _ when name == StringTable.iP() => new DemoReadOperation(StringTable.Je(), 2097152, StringTable.JF(), StringTable.Jf(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.IU(), file]),
-        _ when name == StringTable.@is() => new DemoReadOperation(StringTable.JG(), 4096, StringTable.Jg(), StringTable.JH(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.Is(), file]),
-        _ when name == StringTable.ip() => new DemoReadOperation(StringTable.Jh(), 524288, StringTable.JI(), StringTable.Ji(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.Iu(), file]),
-        _ when name == StringTable.iq() => new DemoReadOperation(StringTable.JJ(), default, StringTable.Jj(), StringTable.JK(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.Ix(), StringTable.ic(), StringTable.B(), file]),
-        _ when name == StringTable.iT() => new DemoReadOperation(StringTable.Jk(), 512, StringTable.JL(), StringTable.Jl(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.ia(), file]),
-        _ when name == StringTable.iR() => new DemoReadOperation(StringTable.JM(), default, StringTable.Jm(), StringTable.JN(), (port, file) => [port, StringTable.CachedString395(), StringTable.Mu(), StringTable.iB(), StringTable.ic(), StringTable.B(), file]),
-        _ when name == StringTable.it() => new DemoReadOperation(StringTable.Jn(), 512, StringTable.JO(), StringTable.Jo(), (port, file) => [port, StringTable.CachedString395(), StringTable.Mu(), StringTable.IX(), file]),
+        _ when name == StringTable.@in() => new DemoReadOperation(StringTable.iv(), 524288, StringTable.iW(), StringTable.iw(), (port, file) => [StringTable.IQ(), port, StringTable.CachedString393(), StringTable.GetString1289(), StringTable.CachedString865(), StringTable.CachedString889(), StringTable.GetString1307(), file]),
+        _ when name == StringTable.iO() => new DemoReadOperation(StringTable.iX(), 524288, StringTable.ix(), StringTable.iY(), (port, file) => [port, StringTable.CachedString393(), StringTable.GetString1289(), StringTable.CachedString865(), StringTable.CachedString889(), StringTable.GetString1307(), file]),
+        _ when name == StringTable.iQ() => new DemoReadOperation(StringTable.iy(), 512, StringTable.iZ(), StringTable.iz(), (port, file) => [port, StringTable.CachedString393(), StringTable.GetString1289(), StringTable.CachedString883(), file]),
+        _ when name == StringTable.io() => new DemoReadOperation(StringTable.JA(), 2097152, StringTable.Ja(), StringTable.JB(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString871(), file]),
+        _ when name == StringTable.ir() => new DemoReadOperation(StringTable.Jb(), 4096, StringTable.JC(), StringTable.Jc(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString884(), file]),
+        _ when name == StringTable.iS() => new DemoReadOperation(StringTable.JD(), 524288, StringTable.Jd(), StringTable.JE(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString868(), file]),
+        _ when name == StringTable.iP() => new DemoReadOperation(StringTable.Je(), 2097152, StringTable.JF(), StringTable.Jf(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString872(), file]),
+        _ when name == StringTable.@is() => new DemoReadOperation(StringTable.JG(), 4096, StringTable.Jg(), StringTable.JH(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString869(), file]),
+        _ when name == StringTable.ip() => new DemoReadOperation(StringTable.Jh(), 524288, StringTable.JI(), StringTable.Ji(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString873(), file]),
+        _ when name == StringTable.iq() => new DemoReadOperation(StringTable.JJ(), default, StringTable.Jj(), StringTable.JK(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString879(), StringTable.CachedString889(), StringTable.B(), file]),
+        _ when name == StringTable.iT() => new DemoReadOperation(StringTable.Jk(), 512, StringTable.JL(), StringTable.Jl(), (port, file) => [port, StringTable.CachedString395(), StringTable.DN(), StringTable.CachedString885(), file]),
+        _ when name == StringTable.iR() => new DemoReadOperation(StringTable.JM(), default, StringTable.Jm(), StringTable.JN(), (port, file) => [port, StringTable.CachedString395(), StringTable.GetString1289(), StringTable.CachedString886(), StringTable.CachedString889(), StringTable.B(), file]),
+        _ when name == StringTable.it() => new DemoReadOperation(StringTable.Jn(), 512, StringTable.JO(), StringTable.Jo(), (port, file) => [port, StringTable.CachedString395(), StringTable.GetString1289(), StringTable.CachedString878(), file]),
         _ => null
     };
 }

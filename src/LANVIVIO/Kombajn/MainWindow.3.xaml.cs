@@ -287,7 +287,7 @@ public partial class MainWindow : Window
         MeasurementStatusText.Text = worker + StringTable.bI() + log;
     }
 
-    private void SetMeasurementControls(bool running, bool paused)
+    private void SetMeasurementControls(bool running, bool paused = false)
     {
         MeasurementStartButton.IsEnabled = !running;
         MeasurementStartButton.Content = paused ? StringTable.CachedString572() : StringTable.CachedString571();
@@ -338,12 +338,12 @@ public partial class MainWindow : Window
                 // UTF-8 without a byte order mark, so the first line starts with the timestamp and
                 // not with a BOM.
                 await File.WriteAllLinesAsync(_measurementCsvDestination, merged, new UTF8Encoding(false));
-                AppendLog(StringTable.lO(), StringTable.lQ() + Path.GetFileName(_measurementCsvDestination));
+                AppendLog(StringTable.GetString1224(), StringTable.GetString1228() + Path.GetFileName(_measurementCsvDestination));
             }
         }
         catch (Exception ex)
         {
-            AppendLog(StringTable.lP(), StringTable.lq() + ex.Message);
+            AppendLog(StringTable.GetString1226(), StringTable.GetString1229() + ex.Message);
             MessageBox.Show(this, ex.Message, StringTable.CachedString404(), MessageBoxButton.OK, MessageBoxImage.Error);
         }
         finally
@@ -514,7 +514,7 @@ public partial class MainWindow : Window
         var lines = output.Replace(StringTable.CachedString445(), string.Empty).Split('\n', StringSplitOptions.RemoveEmptyEntries | StringSplitOptions.TrimEntries);
         // The first matching ECU and coding lines are used, but the last protocol line, so a later
         // protocol report overrides an earlier one.
-        var ecuLine = lines.FirstOrDefault(line => line.StartsWith(StringTable.LR(), StringComparison.OrdinalIgnoreCase));
+        var ecuLine = lines.FirstOrDefault(line => line.StartsWith(StringTable.GetString1178(), StringComparison.OrdinalIgnoreCase));
         var codingLine = lines.FirstOrDefault(line => line.StartsWith(StringTable.CachedString597(), StringComparison.OrdinalIgnoreCase));
         var protocolLine = lines.LastOrDefault(line => line.Contains(StringTable.CachedString599(), StringComparison.OrdinalIgnoreCase));
         if (ecuLine != null)
@@ -530,18 +530,18 @@ public partial class MainWindow : Window
             // falls back to the placeholder when no token matches the pattern.
             IdentHardwareText.Text = tokens.FirstOrDefault() ?? description;
             IdentHardwareText.ToolTip = description;
-            IdentSoftwareText.Text = tokens.LastOrDefault(token => Regex.IsMatch(token, StringTable.Lr())) ?? StringTable.Dt();
+            IdentSoftwareText.Text = tokens.LastOrDefault(token => Regex.IsMatch(token, StringTable.GetString1179())) ?? StringTable.Dt();
             _identifiedEcuNumber = tokens.FirstOrDefault();
-            _identifiedSoftwareVersion = tokens.LastOrDefault(token => Regex.IsMatch(token, StringTable.Lr()));
+            _identifiedSoftwareVersion = tokens.LastOrDefault(token => Regex.IsMatch(token, StringTable.GetString1179()));
         }
 
         IdentCodingText.Text = codingLine == null ? StringTable.Dt() : codingLine.Replace(StringTable.CachedString597(), StringTable.CachedString598(), StringComparison.OrdinalIgnoreCase);
         IdentProtocolText.Text = protocolLine == null ? StringTable.Dt() : protocolLine.Replace(StringTable.CachedString599(), string.Empty, StringComparison.OrdinalIgnoreCase).Trim();
-        var statusLines = lines.Where(line => line.StartsWith(StringTable.LS(), StringComparison.OrdinalIgnoreCase)
-            || line.StartsWith(StringTable.Ls(), StringComparison.OrdinalIgnoreCase)
-            || line.Equals(StringTable.LT(), StringComparison.OrdinalIgnoreCase)
-            || line.Equals(StringTable.Lt(), StringComparison.OrdinalIgnoreCase)
-            || line.Equals(StringTable.LU(), StringComparison.OrdinalIgnoreCase)).ToArray();
+        var statusLines = lines.Where(line => line.StartsWith(StringTable.GetString1180(), StringComparison.OrdinalIgnoreCase)
+            || line.StartsWith(StringTable.GetString1181(), StringComparison.OrdinalIgnoreCase)
+            || line.Equals(StringTable.GetString1182(), StringComparison.OrdinalIgnoreCase)
+            || line.Equals(StringTable.GetString1183(), StringComparison.OrdinalIgnoreCase)
+            || line.Equals(StringTable.GetString1184(), StringComparison.OrdinalIgnoreCase)).ToArray();
         IdentEdc16StatusText.Text = statusLines.Length == 0 ? StringTable.Dt() : string.Join(Environment.NewLine, statusLines);
     }
 

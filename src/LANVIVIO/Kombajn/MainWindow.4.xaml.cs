@@ -47,7 +47,7 @@ public partial class MainWindow : Window
         [StringTable.CachedString429()] = StringTable.k(), [StringTable.hl()] = StringTable.hM(), [StringTable.hm()] = StringTable.hN(), [StringTable.hn()] = StringTable.hO(), [StringTable.ho()] = StringTable.hP(), [StringTable.hp()] = StringTable.hQ(),
         [StringTable.CachedString390()] = StringTable.hq(), [StringTable.hR()] = StringTable.hr(), [StringTable.hS()] = StringTable.hs(), [StringTable.hT()] = StringTable.ht(), [StringTable.hU()] = StringTable.hu(), [StringTable.hV()] = StringTable.CachedString456(),
         [StringTable.hv()] = StringTable.CachedString457(), [StringTable.hW()] = StringTable.CachedString458(), [StringTable.hw()] = StringTable.CachedString459(), [StringTable.hX()] = StringTable.hx(), [StringTable.hY()] = StringTable.hy(), [StringTable.hZ()] = StringTable.hz(),
-        [StringTable.IA()] = StringTable.Ia(), [StringTable.IB()] = StringTable.Ib(), [StringTable.IC()] = StringTable.Ic(), [StringTable.ID()] = StringTable.Id(), [StringTable.IE()] = StringTable.Ie(), [StringTable.IF()] = StringTable.If(),
+        [StringTable.CachedString832()] = StringTable.CachedString833(), [StringTable.IB()] = StringTable.Ib(), [StringTable.IC()] = StringTable.Ic(), [StringTable.ID()] = StringTable.Id(), [StringTable.IE()] = StringTable.Ie(), [StringTable.IF()] = StringTable.If(),
         [StringTable.IG()] = StringTable.Ig(), [StringTable.IH()] = StringTable.Ih(), [StringTable.II()] = StringTable.Ii(), [StringTable.IJ()] = StringTable.Ij(), [StringTable.IK()] = StringTable.Ik(), [StringTable.CachedString364()] = StringTable.IL(),
         [StringTable.Il()] = StringTable.IM(), [StringTable.Im()] = StringTable.IN(), [StringTable.In()] = StringTable.IO(), [StringTable.CachedString387()] = StringTable.Io()
     };
@@ -91,6 +91,14 @@ public partial class MainWindow : Window
         // elements only in the visual tree are not reached.
         foreach (DependencyObject child in LogicalTreeHelper.GetChildren(parent).OfType<DependencyObject>())
             ApplyTranslations(child, ref translator);
+    }
+
+    /// <summary>
+    /// The table that ApplyTranslations reads, handed down the tree by reference.
+    /// </summary>
+    private struct TranslationStore
+    {
+        public IReadOnlyDictionary<string, string> translations;
     }
 
     private sealed class LogAppender
@@ -144,7 +152,7 @@ public partial class MainWindow : Window
         {
             // The identification, the detail and a warning line are joined with the same separator
             // into one prompt.
-            string message = identification + StringTable.LW() + detail + StringTable.LW() + Session.Owner.ModuleText(StringTable.Lw(), StringTable.LX());
+            string message = identification + StringTable.GetString1188() + detail + StringTable.GetString1188() + Session.Owner.ModuleText(StringTable.GetString1189(), StringTable.GetString1190());
             return MessageBox.Show(Session.Owner, message, Session.title, MessageBoxButton.OKCancel, MessageBoxImage.Warning) == MessageBoxResult.OK;
         }
 
@@ -155,23 +163,23 @@ public partial class MainWindow : Window
             Session.Owner._eepromProgressStart = start;
             // A fresh GUID per read keeps concurrent or repeated reads from writing into the same
             // temporary file.
-            string tempFile = Path.Combine(Path.GetTempPath(), StringTable.Ne() + Guid.NewGuid().ToString(StringTable.im()) + StringTable.lF());
-            string suggested = ReadFileName.Suggest(identification, Session.address == StringTable.@as() ? StringTable.Nf() : StringTable.NF(), null, null);
+            string tempFile = Path.Combine(Path.GetTempPath(), StringTable.GetString1361() + Guid.NewGuid().ToString(StringTable.im()) + StringTable.GetString1206());
+            string suggested = ReadFileName.Suggest(identification, Session.address == StringTable.CachedString89() ? StringTable.GetString1363() : StringTable.GetString1362(), null, null);
             // The file is registered before the read, so on failure or exception the list still
             // holds an entry whose temporary file may be missing or incomplete. The stored size is
             // what the check below compares against.
             Session.files.Add((tempFile, Path.GetFileNameWithoutExtension(suggested) + StringTable.Bw() + suffix + StringTable.js(), size));
             // Start and size are passed with the same prefix and the same numeric format, so both
             // reach the engine in one notation.
-            string startArgument = StringTable.NG() + start.ToString(StringTable.Ng());
-            string sizeArgument = StringTable.NG() + size.ToString(StringTable.Ng());
+            string startArgument = StringTable.GetString1364() + start.ToString(StringTable.GetString1365());
+            string sizeArgument = StringTable.GetString1364() + size.ToString(StringTable.GetString1365());
             if (!await Session.RunCommandAsync(Session.title, command, startArgument, sizeArgument, tempFile))
                 return false;
             // The read counts as good only when the engine left a file of exactly the requested
             // size; a missing, short or oversized dump throws instead of returning false, so
             // callers must tell a failed command (false) apart from a bad dump (exception).
             if (!File.Exists(tempFile) || new FileInfo(tempFile).Length != size)
-                throw new InvalidDataException(Session.Owner.ModuleText(StringTable.NH(), StringTable.Nh()));
+                throw new InvalidDataException(Session.Owner.ModuleText(StringTable.GetString1366(), StringTable.GetString1367()));
             // The extra progress display happens only after the size check passes, so it never
             // reports a rejected dump.
             if (Session.Owner._vdoEepromReadWorkflow)

@@ -10,7 +10,6 @@ using LANVIVIO.Kombajn.Services;
 using App.Strings;
 using CommandLine;
 
-using BitFab.KW1281Test.Logging;
 using System.Runtime.CompilerServices;
 
 namespace LANVIVIO.Kombajn;
@@ -21,7 +20,7 @@ public partial class MainWindow : Window
     /// Returns true only when the engine exited with code 0 and its output held no known error
     /// text; every early refusal returns false before any state is touched.
     /// </summary>
-    private async Task<bool> StartAsync(bool moduleOperation, string[] arguments, string name)
+    private async Task<bool> RunEngineAsync(string[] arguments, string name, bool moduleOperation = false)
     {
         // While a module workflow is running, only its own steps may start, and they are refused
         // silently with no message.
@@ -150,7 +149,7 @@ public partial class MainWindow : Window
             LastOperationText.Text = success ?
                 name + "'s4x~{x\\$^wU*" :
                 testerFinishedWithError && result == 0 ?
-                    name + StringTable.CachedString150() + ModuleText(StringTable.CachedString1291(), StringTable.CachedString1292()) :
+                    name + StringTable.CachedString150() + ModuleText(StringTable.GetString1291(), StringTable.GetString1292()) :
                     name + " ended with code " + result + "(,,.";
             StatusText.Text = !success ?
                 "(p^x\\t~y*q\\|zv{&^wE,." :

@@ -14,7 +14,7 @@ namespace LANVIVIO.Kombajn
     using System.Linq;
     using System.Threading;
     using System.Threading.Tasks;
-    using App.Strings;
+    using global::App.Strings;
     using CommandLine;
 
     public partial class MainWindow : Window
@@ -41,7 +41,7 @@ namespace LANVIVIO.Kombajn
         private string? _identifiedHexHardware;
         private MemoryDisplayLog? _memoryDisplayLog;
         private Msa15EepromProgress? _msa15ReadProgress;
-        private readonly EngineSession _runner = new EngineSession();
+        private readonly Services.EngineSession _runner = new Services.EngineSession();
         private readonly DispatcherTimer _txTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(70) };
         private readonly DispatcherTimer _rxTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(70) };
         private FrameworkElement[] _pages = [];
@@ -176,11 +176,11 @@ namespace LANVIVIO.Kombajn
                 {
                     try
                     {
-                        await _runner.SendCommandAsync(StringTable.mg());
+                        await _runner.SendCommandAsync(StringTable.GetString1313());
                     }
                     catch (Exception ex)
                     {
-                        AppendLog(StringTable.ME(), ex.Message);
+                        AppendLog(StringTable.GetString1256(), ex.Message);
                     }
 
                     // Stop waits up to 10 s for the running session to end after the stop command;
@@ -189,7 +189,7 @@ namespace LANVIVIO.Kombajn
                     // command.
                     if (run is not null && await Task.WhenAny(run, Task.Delay(10000)) != run)
                     {
-                        AppendLog(StringTable.ME(), ModuleText(StringTable.NI(), StringTable.Ni()));
+                        AppendLog(StringTable.GetString1256(), ModuleText(StringTable.GetString1368(), StringTable.GetString1369()));
                         _operationCancellation?.Cancel();
                         _runner.StopEngine();
                     }
@@ -202,7 +202,7 @@ namespace LANVIVIO.Kombajn
             // with the result; ShowDialog blocks this method until the window closes.
             window.Loaded += async (_, _) =>
             {
-                run = RunEngineAsync(new[] { port, baud, address, StringTable.me() }, ModuleText(StringTable.ai(), StringTable.aJ()), false);
+                run = RunEngineAsync(new[] { port, baud, address, StringTable.GetString1309() }, ModuleText(StringTable.ai(), StringTable.aJ()), false);
                 window.Finish(await run);
             };
             try
@@ -230,7 +230,7 @@ namespace LANVIVIO.Kombajn
             OperationText.Text = (_vdoIromReadWorkflow
                     ? ModuleText(StringTable.Dr(), StringTable.DS())
                     : ModuleText(StringTable.Dq(), StringTable.DR()))
-                + StringTable.BX() + bytes + StringTable.Ds() + EepromProgressLength + StringTable.DT();
+                + StringTable.CachedString150() + bytes + StringTable.CachedString349() + EepromProgressLength + StringTable.DT();
         }
 
         /// <summary>
@@ -255,7 +255,8 @@ namespace LANVIVIO.Kombajn
         private void TranslateModuleLabels()
         {
             IReadOnlyDictionary<string, string> translations = LanguageCombo.SelectedIndex == 1 ? EnglishUi : PolishUi;
-            ApplyTranslations(ModulesPage, translations);
+            var translator = new TranslationStore { translations = translations };
+            ApplyTranslations(ModulesPage, ref translator);
         }
 
         private void ApplyModuleDiagnosticTarget()
@@ -267,8 +268,8 @@ namespace LANVIVIO.Kombajn
 
             // One module address selects address entry 3 and baud entry 1; every other address
             // selects entry 4 and baud entry 0. Combo item order must match these indices.
-            AddressCombo.SelectedIndex = _moduleAddress == StringTable.@as() ? 3 : 4;
-            BaudCombo.SelectedIndex = _moduleAddress == StringTable.@as() ? 1 : 0;
+            AddressCombo.SelectedIndex = _moduleAddress == StringTable.CachedString89() ? 3 : 4;
+            BaudCombo.SelectedIndex = _moduleAddress == StringTable.CachedString89() ? 1 : 0;
             DiagnosticsNav.IsEnabled = true;
         }
 
@@ -381,7 +382,7 @@ namespace LANVIVIO.Kombajn
 
             if (port.IsHex)
             {
-                AppendLog(StringTable.Du(), port.PortName + StringTable.Mm());
+                AppendLog(StringTable.Du(), port.PortName + StringTable.GetString1273());
                 return;
             }
 
@@ -397,7 +398,7 @@ namespace LANVIVIO.Kombajn
                 }
                 if (!FtdiLatencyService.NeedsConfiguration(settings))
                 {
-                    AppendLog(StringTable.Du(), port.PortName + StringTable.MN());
+                    AppendLog(StringTable.Du(), port.PortName + StringTable.GetString1274());
                     return;
                 }
 
@@ -405,18 +406,18 @@ namespace LANVIVIO.Kombajn
                 // asynchronous configuration runs and the layout is disabled.
                 _ftdiLatencyBusy = true;
                 AppLayout.IsEnabled = false;
-                AppendLog(StringTable.Du(), port.PortName + StringTable.Mn());
+                AppendLog(StringTable.Du(), port.PortName + StringTable.GetString1275());
                 await FtdiLatencyService.ConfigureAsync(settings);
-                AppendLog(StringTable.Du(), port.PortName + StringTable.MO() + (settings.Milliseconds?.ToString() ?? StringTable.Mo()) + StringTable.MP());
-                AppendLog(StringTable.Du(), StringTable.Mp());
+                AppendLog(StringTable.Du(), port.PortName + StringTable.GetString1276() + (settings.Milliseconds?.ToString() ?? StringTable.GetString1277()) + StringTable.GetString1278());
+                AppendLog(StringTable.Du(), StringTable.GetString1279());
             }
             catch (Win32Exception ex) when (ex.NativeErrorCode == 1223)
             {
-                AppendLog(StringTable.ME(), port.PortName + StringTable.MQ());
+                AppendLog(StringTable.GetString1256(), port.PortName + StringTable.GetString1280());
             }
             catch (Exception ex)
             {
-                AppendLog(StringTable.ME(), port.PortName + StringTable.Mq() + ex.Message);
+                AppendLog(StringTable.GetString1256(), port.PortName + StringTable.GetString1281() + ex.Message);
             }
             finally
             {

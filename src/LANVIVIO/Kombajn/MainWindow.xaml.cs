@@ -174,7 +174,7 @@ public partial class MainWindow
     {
         // Identification needs a profile and an idle runner; a second click while a command is
         // running is dropped.
-        if (_selectedProfile is null || _runner.IsRunning)
+        if (_selectedProfile is null || _runner.IsRunning())
         {
             return;
         }
@@ -415,12 +415,12 @@ public partial class MainWindow
         if (_measurementWorkerRunning)
         {
             MeasurementStatusText.Text = "Zatrzymywanie pomiarów...";
-            _runner.StopRequested();
+            _runner.StopEngine();
             _operationCancellation?.Cancel();
             return;
         }
 
-        if (_runner.IsRunning)
+        if (_runner.IsRunning())
         {
             MessageBox.Show(this, "Zakończ bieżącą operację przed uruchomieniem pomiarów.", "Pomiary", MessageBoxButton.OK, MessageBoxImage.Information);
             return;
@@ -573,15 +573,15 @@ public partial class MainWindow
     private void RequestMeasurementRestart(int[] groups)
     {
         // The groups are cloned so that later edits to the caller's array cannot change the
-        // pending restart. Stopping the runner ends RunAsync, and the measurement loop then
+        // pending restart. Stopping the runner ends RunEngineAsync, and the measurement loop then
         // restarts with the pending groups.
         _pendingMeasurementGroups = (int[])groups.Clone();
         _measurementRestartRequested = true;
         MeasurementStatusText.Text = "Restartowanie odczytu z nowymi GR...";
         MeasurementStartButton.IsEnabled = false;
-        if (_runner.IsRunning)
+        if (_runner.IsRunning())
         {
-            _runner.StopRequested();
+            _runner.StopEngine();
         }
     }
 
@@ -637,10 +637,10 @@ public partial class MainWindow
                     .Where((_, index) => enabledRows[index])
                     .Select(group => group.ToString("D2")));
 
-                var exitCode = await _runner.RunAsync(arguments, _operationCancellation.Token);
+                var exitCode = await _runner.RunEngineAsync(arguments, _operationCancellation.Token);
                 _measurementActive = false;
                 // The loop repeats only when a restart was requested and pending groups were
-                // stored; any other end of RunAsync finishes the measurements.
+                // stored; any other end of RunEngineAsync finishes the measurements.
                 if (!_measurementRestartRequested || _pendingMeasurementGroups is null)
                 {
                     if (exitCode != 0)
