@@ -424,6 +424,10 @@ public partial class MainWindow : Window
 
     private string SelectedPort() => (PortCombo.SelectedItem as SerialPortInfo)?.PortName ?? string.Empty;
 
+    private string SelectedAddress() => AddressCombo.SelectedItem as string ?? string.Empty;
+
+    private string SelectedBaud() => BaudCombo.SelectedItem as string ?? string.Empty;
+
     private bool SelectedPortIsHex() => PortCombo.SelectedItem is SerialPortInfo port && port.IsHex;
 
     /// <summary>

@@ -88,6 +88,11 @@ namespace LANVIVIO.Kombajn
             InitializeComponent();
             LanguageCombo.SelectedIndex = DemoLanguagePreferences.LoadEnglish() ? 1 : 0;
             ThemeCombo.SelectedIndex = ThemeService.ToIndex(ThemeService.CurrentId);
+            // Address entries in the order the code selects them by index: 0 is the default for ECU
+            // profiles, 3 and 4 are the two module targets (ApplyModuleDiagnosticTarget).
+            AddressCombo.ItemsSource = new[] { StringTable.DN(), StringTable.GetString1289(), "7e0", StringTable.CachedString89(), StringTable.CachedString85() };
+            AddressCombo.SelectedIndex = 0;
+            ModuleCombo.ItemsSource = new[] { StringTable.CachedString89(), StringTable.CachedString85() };
             WindowWorkArea.Attach(this);
             Title = StringTable.Bs();
             AppTitleText.Text = StringTable.DU() + AppRelease.VersionText;
@@ -488,6 +493,19 @@ namespace LANVIVIO.Kombajn
 
             ThemeService.Apply(ThemeService.FromIndex(ThemeCombo.SelectedIndex), true);
             RefreshProfileButtonTheme();
+        }
+
+        /// <summary>
+        /// Names the ThemeCombo items, which stand in ThemeService's theme order, in the chosen
+        /// language.
+        /// </summary>
+        private void UpdateThemeLabels(bool english)
+        {
+            string[] labels = english ? ["Dark", "Light"] : ["Ciemny", "Jasny"];
+            for (int i = 0; i < labels.Length; i++)
+            {
+                ((ComboBoxItem)ThemeCombo.Items[i]).Content = labels[i];
+            }
         }
 
         /// <summary>

@@ -136,6 +136,12 @@ public partial class MainWindow
     }
 
     /// <summary>
+    /// The CP34 profile's name, the Tag of Cp34ProfileButton; a constant so it can stand in
+    /// patterns beside the other profile names.
+    /// </summary>
+    private const string Cp34Profile = "cp34x";
+
+    /// <summary>
     /// Only edc15x and msa15x use 19200 baud. Every other profile, including any unrecognised
     /// string, falls back to 38400.
     /// </summary>
@@ -148,8 +154,9 @@ public partial class MainWindow
     private void SetProfileButtonState(Button button, bool selected)
     {
         // Brushes are bound with SetResourceReference rather than assigned, so a theme change that
-        // swaps the resource dictionary recolours the buttons.
-        button.SetResourceReference(ForegroundProperty, "GreenBrush");
+        // swaps the resource dictionary recolours the buttons. The selected button's text takes
+        // the field colour, as green text on its green background could not be read.
+        button.SetResourceReference(ForegroundProperty, selected ? "FieldBrush" : "GreenBrush");
         button.SetResourceReference(BackgroundProperty, selected ? "GreenBrush" : "FieldBrush");
         button.SetResourceReference(BorderBrushProperty, selected ? "GreenBrush" : "GreenDarkBrush");
         button.BorderThickness = selected ? new Thickness(2) : new Thickness(1);
