@@ -1,7 +1,6 @@
 using System.IO;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Threading;
 using App.Strings;
 using CommandLine;
 using LANVIVIO.Kombajn.Services;
@@ -107,6 +106,7 @@ public partial class MainWindow
             return;
         }
 
+        var title = ModuleText("Odczyt pamięci", "Memory read");
         string[] arguments;
         try
         {
@@ -114,10 +114,10 @@ public partial class MainWindow
         }
         catch (ArgumentException ex)
         {
-            MessageBox.Show(this, ex.Message, ModuleText("Odczyt pamięci", "Memory read"), MessageBoxButton.OK, MessageBoxImage.Information);
+            MessageBox.Show(this, ex.Message, title, MessageBoxButton.OK, MessageBoxImage.Information);
             return;
         }
 
-        await RunLanvivioAsync(arguments, ModuleText("Odczyt pamięci", "Memory read"));
+        await RunLanvivioAsync(arguments, title);
     }
 }

@@ -38,7 +38,7 @@ internal static partial class DemoLanguagePreferences
             return null;
         }
 
-        var installationId = lines.Skip(1).FirstOrDefault()?.Trim();
+        var installationId = lines.ElementAtOrDefault(1)?.Trim();
         if (string.IsNullOrEmpty(installationId))
         {
             installationId = null;

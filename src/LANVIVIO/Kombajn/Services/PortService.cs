@@ -28,19 +28,21 @@ internal static class PortService
     {
         var devices = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         HexDiscoveryStatus = null;
-        try
+        if (!OperatingSystem.IsWindows())
         {
-            if (!OperatingSystem.IsWindows())
-            {
-                throw new PlatformNotSupportedException("Wykrywanie interfejsu HEX działa tylko w systemie Windows.");
-            }
-
-            devices = ReadDeviceNames();
+            HexDiscoveryStatus = "Wykrywanie interfejsu HEX działa tylko w systemie Windows.";
         }
-        catch (Exception exception) when (
-            exception is IOException or UnauthorizedAccessException or SecurityException or PlatformNotSupportedException)
+        else
         {
-            HexDiscoveryStatus = exception.Message;
+            try
+            {
+                devices = ReadDeviceNames();
+            }
+            catch (Exception exception) when (
+                exception is IOException or UnauthorizedAccessException or SecurityException)
+            {
+                HexDiscoveryStatus = exception.Message;
+            }
         }
 
         return SerialPort.GetPortNames()
