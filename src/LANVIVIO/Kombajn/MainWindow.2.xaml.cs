@@ -310,7 +310,7 @@ public partial class MainWindow : Window
             var shown = await Dispatcher.InvokeAsync(() =>
             {
                 if (WindowState == WindowState.Minimized)
-                    WindowState = WindowState.Maximized;
+                    SystemCommands.RestoreWindow(this);   // back to the size it had before it was minimized
                 Activate();               // bring the parent to the front so the dialog is visible
                 return saveDialog.ShowDialog(this);
             }, DispatcherPriority.ContextIdle);
@@ -346,7 +346,7 @@ public partial class MainWindow : Window
 
     void ShowEepromIgnitionReminder()
     {
-        var english = LanguageCombo.SelectedIndex != 1;
+        var english = LanguageCombo.SelectedIndex == 1;
         MessageBox.Show(this,
             english
                 ? "EEPROM read complete.\n\nTo return the gauge to normal mode, turn the ignition OFF, wait a few seconds, then turn it back ON."

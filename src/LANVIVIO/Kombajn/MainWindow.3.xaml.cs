@@ -14,7 +14,7 @@ namespace LANVIVIO.Kombajn;
 public partial class MainWindow : Window
 {
     /// <summary>
-    /// Writes the six-line CSV header in the layout FinalizeMeasurementCsvAsync expects; does
+    /// Writes the seven-line CSV header in the layout FinalizeMeasurementCsvAsync expects; does
     /// nothing when no writer is open. Sets _measurementCsvHeaderWritten only after every header
     /// line is written.
     /// </summary>
@@ -302,6 +302,7 @@ public partial class MainWindow : Window
 
     private async Task FinalizeMeasurementCsvAsync()
     {
+        var keepSegments = false;
         try
         {
             if (_measurementCsvDestination == null)
@@ -316,7 +317,7 @@ public partial class MainWindow : Window
             foreach (var segment in _measurementCsvSegments.Where(File.Exists))
             {
                 var lines = await File.ReadAllLinesAsync(segment);
-                // The first existing segment keeps its full header; later ones drop their first 6
+                // The first existing segment keeps its full header; later ones drop their first 7
                 // lines, which is exactly the header written by WriteVcdsMeasurementHeader
                 // (timestamp, ident, blank, block1 to block4). Changing the header line count
                 // breaks this merge.
@@ -325,9 +326,9 @@ public partial class MainWindow : Window
                     merged.AddRange(lines);
                     first = false;
                 }
-                else if (lines.Length > 6)
+                else if (lines.Length > 7)
                 {
-                    merged.AddRange(lines.Skip(6));
+                    merged.AddRange(lines.Skip(7));
                 }
             }
 
@@ -343,12 +344,15 @@ public partial class MainWindow : Window
         }
         catch (Exception ex)
         {
-            AppendLog(StringTable.GetString1226(), StringTable.GetString1229() + ex.Message);
+            // The merged file could not be written, so the segments stay on disk with the recorded
+            // data, and the log names them.
+            keepSegments = true;
+            AppendLog(StringTable.GetString1226(), StringTable.GetString1229() + ex.Message + " " + string.Join(", ", _measurementCsvSegments.Where(File.Exists)));
             MessageBox.Show(this, ex.Message, StringTable.CachedString404(), MessageBoxButton.OK, MessageBoxImage.Error);
         }
         finally
         {
-            foreach (var segment in _measurementCsvSegments)
+            foreach (var segment in keepSegments ? [] : _measurementCsvSegments)
             {
                 try
                 {

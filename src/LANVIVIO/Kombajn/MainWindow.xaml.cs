@@ -412,11 +412,6 @@ public partial class MainWindow
             return;
         }
 
-        if (!TryReadMeasurementGroups(out var groups))
-        {
-            return;
-        }
-
         // The start button doubles as stop. When a run is active, the runner is asked to stop and
         // the token is cancelled instead of starting again.
         if (_measurementWorkerRunning)
@@ -430,6 +425,11 @@ public partial class MainWindow
         if (_runner.IsRunning())
         {
             MessageBox.Show(this, "Zakończ bieżącą operację przed uruchomieniem pomiarów.", "Pomiary", MessageBoxButton.OK, MessageBoxImage.Information);
+            return;
+        }
+
+        if (!TryReadMeasurementGroups(out var groups))
+        {
             return;
         }
 
