@@ -344,8 +344,8 @@ public partial class MainWindow : Window
         }
         catch (Exception ex)
         {
-            // The merged file could not be written, so the segments stay on disk with the recorded
-            // data, and the log names them.
+            // The segments could not be merged into the destination, so they stay on disk with the
+            // recorded data, and the log names them.
             keepSegments = true;
             AppendLog(StringTable.GetString1226(), StringTable.GetString1229() + ex.Message + " " + string.Join(", ", _measurementCsvSegments.Where(File.Exists)));
             MessageBox.Show(this, ex.Message, StringTable.CachedString404(), MessageBoxButton.OK, MessageBoxImage.Error);
