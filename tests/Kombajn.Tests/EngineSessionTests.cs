@@ -15,7 +15,7 @@ public class EngineSessionTests
 
     public EngineSessionTests()
     {
-        session.A(chunk => { lock (output) output.Append(chunk); });
+        session.AddOutputHandler(chunk => { lock (output) output.Append(chunk); });
         session.ActivityChanged += (tx, rx) => { lock (activity) activity.Add((tx, rx)); };
     }
 
@@ -72,7 +72,7 @@ public class EngineSessionTests
     private async Task<Task<int>> StartSleeperAsync(CancellationToken cancellationToken)
     {
         var started = new TaskCompletionSource();
-        session.A(_ => started.TrySetResult());
+        session.AddOutputHandler(_ => started.TrySetResult());
         var run = session.RunEngineAsync(Sleeper, cancellationToken);
         await started.Task.WaitAsync(Timeout);
         return run;

@@ -108,7 +108,7 @@ namespace LANVIVIO.Kombajn
             };
             Loaded += MainWindow_Loaded;
             Closing += (_, _) => _runner.StopEngine();
-            _runner.A(Runner_OutputReceived);
+            _runner.AddOutputHandler(Runner_OutputReceived);
             // Activity events may arrive off the UI thread, so LED updates are marshalled through
             // the dispatcher; events that land after the session stopped are ignored.
             _runner.ActivityChanged += (tx, rx) => Dispatcher.InvokeAsync(() =>

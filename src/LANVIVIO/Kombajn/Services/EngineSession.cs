@@ -36,7 +36,7 @@ internal sealed class EngineSession
     /// Registers a handler for the engine's output (stdout and stderr). Chunks are not split at
     /// line ends, so a line may arrive in parts; the handler runs off the UI thread.
     /// </summary>
-    public void A(Action<string> handler) => outputHandler += handler;
+    public void AddOutputHandler(Action<string> handler) => outputHandler += handler;
 
     /// <summary>Writes a line to the engine's input; throws when no engine runs.</summary>
     public async Task SendCommandAsync(string command)
