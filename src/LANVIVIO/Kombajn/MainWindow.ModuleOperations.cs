@@ -33,7 +33,7 @@ public partial class MainWindow
         }
 
         var irom = part == "IROM";
-        var session = new EngineSession
+        var session = new ModuleSession
         {
             Owner = this,
             port = SelectedPort(),

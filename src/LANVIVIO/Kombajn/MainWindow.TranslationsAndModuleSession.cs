@@ -118,7 +118,7 @@ public partial class MainWindow : Window
         }
     }
 
-    private sealed class EngineSession
+    private sealed class ModuleSession
     {
         public MainWindow Owner;
         public string port;
@@ -143,7 +143,7 @@ public partial class MainWindow : Window
     private sealed class EepromReader
     {
         public string identification;
-        public EngineSession Session;
+        public ModuleSession Session;
 
         /// <summary>
         /// Returns true only when OK is pressed; closing the box counts as Cancel.

@@ -41,7 +41,7 @@ namespace LANVIVIO.Kombajn
         private string? _identifiedHexHardware;
         private MemoryDisplayLog? _memoryDisplayLog;
         private Msa15EepromProgress? _msa15ReadProgress;
-        private readonly Services.EngineSession _runner = new Services.EngineSession();
+        private readonly EngineSession _runner = new EngineSession();
         private readonly DispatcherTimer _txTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(70) };
         private readonly DispatcherTimer _rxTimer = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(70) };
         private FrameworkElement[] _pages = [];
