@@ -132,9 +132,9 @@ public partial class MainWindow : Window
             // without starting the engine again.
             if (Owner._moduleCancelled)
                 return false;
-            // The engine gets the port, the mapped command for the address and the raw address
+            // The engine gets the port, the baud for the address and the raw address
             // first, and the command-specific arguments follow in order.
-            List<string> arguments = new() { port, ResponseParsing.MapCommand(address), address };
+            List<string> arguments = new() { port, ResponseParsing.ModuleBaud(address), address };
             arguments.AddRange(command);
             return await Owner.RunEngineAsync(arguments.ToArray(), label, true);
         }

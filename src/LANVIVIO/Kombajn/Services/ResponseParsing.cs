@@ -14,7 +14,7 @@ internal static class ResponseParsing
     /// The engine's second argument for a module: its baud, as ApplyModuleDiagnosticTarget chooses
     /// it for the diagnostics page (38400 for the one module at BaudCombo index 1, else 19200).
     /// </summary>
-    internal static string MapCommand(string address) =>
+    internal static string ModuleBaud(string address) =>
         address == StringTable.CachedString89() ? "38400" : "19200";
 
     /// <summary>
