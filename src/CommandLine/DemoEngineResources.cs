@@ -44,7 +44,7 @@ public sealed class EngineExtractor
         createdDestination = true;
         try
         {
-            foreach (var resourceName in GetFileNames)
+            foreach (var resourceName in FileNames)
             {
                 // A missing resource stops extraction and triggers rollback instead of leaving an
                 // incomplete set.
@@ -107,7 +107,7 @@ public sealed class EngineExtractor
     /// <summary>
     /// Each name is both the resource suffix and the file name written in the folder.
     /// </summary>
-    internal static IReadOnlyList<string> GetFileNames { get; } =
+    internal static IReadOnlyList<string> FileNames { get; } =
     [
         StringTable.CachedString594(),
         StringTable.Cs(),

@@ -138,10 +138,10 @@ public partial class MainWindow : Window
             // identity, together with the port and profile it came from.
             if (success && !moduleOperation && operationCode is "9" or "6f4")
             {
-                var completedSect = ReadFileName.FindIdentification(operationOutput);
-                if (completedSect is not null)
+                var identification = ReadFileName.FindIdentification(operationOutput);
+                if (identification is not null)
                 {
-                    _readFileIdentification = completedSect;
+                    _readFileIdentification = identification;
                     _readFileIdentificationPort = operationPort;
                     _readFileIdentificationProfile = operationProfile;
                 }

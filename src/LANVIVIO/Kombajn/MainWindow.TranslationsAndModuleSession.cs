@@ -110,7 +110,7 @@ public partial class MainWindow : Window
         /// Touches LogBox, so it must run on the UI thread; the text goes through FriendlyOutput
         /// before it is shown.
         /// </summary>
-        internal void AppendOutput2()
+        internal void AppendOutput()
         {
             Owner.LogBox.AppendText(FriendlyOutput(displayTail));
             // Keeps the newest output visible after each append.
