@@ -118,6 +118,6 @@ public partial class MainWindow
             return;
         }
 
-        await RunLanvivioAsync(arguments, title);
+        await RunEngineAsync(arguments, title);
     }
 }

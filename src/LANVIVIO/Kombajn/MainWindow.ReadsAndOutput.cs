@@ -248,7 +248,7 @@ public partial class MainWindow : Window
         var eepromReadCompleted = false;
         try
         {
-            if (!await RunLanvivioAsync(spec.BuildArguments(readPort, file), spec.Name))
+            if (!await RunEngineAsync(spec.BuildArguments(readPort, file), spec.Name))
                 return;
 
             // A successful run must have produced the read image. A truncated or
@@ -354,9 +354,6 @@ public partial class MainWindow : Window
             english ? "EEPROM read complete" : "über",
             MessageBoxButton.OK, MessageBoxImage.Information);
     }
-
-    Task<bool> RunLanvivioAsync(string[] arguments, string name)
-        => RunEngineAsync(arguments, name);
 
     void Runner_OutputReceived(string chunk)
     {

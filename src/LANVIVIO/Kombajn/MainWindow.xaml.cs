@@ -210,7 +210,7 @@ public partial class MainWindow
                 : "-ods111qs";
         // The address is always 7e0 here, whatever is chosen in AddressCombo. On failure the open
         // and immo buttons stay disabled.
-        if (!await RunLanvivioAsync([SelectedPort(), runningBaud, "7e0", identifyCommand], "Identyfikacja ECU"))
+        if (!await RunEngineAsync([SelectedPort(), runningBaud, "7e0", identifyCommand], "Identyfikacja ECU"))
         {
             return;
         }
@@ -262,7 +262,7 @@ public partial class MainWindow
             var arguments = _selectedProfile == Cp34Profile
                 ? new[] { port, ProfileBaudRate(_selectedProfile), "7e0", command }
                 : new[] { port, ProfileBaudRate(_selectedProfile), "7e0", command, "3e" };
-            if (!await RunLanvivioAsync(arguments, immoModule))
+            if (!await RunEngineAsync(arguments, immoModule))
             {
                 return;
             }
@@ -310,12 +310,12 @@ public partial class MainWindow
             : FriendlyCommand(command);
         var diagnosticCommand = ResolveDiagnosticCommand(command, address);
         var success = parts.Length == 3
-            ? await RunLanvivioAsync(
+            ? await RunEngineAsync(
                 [SelectedPort(), parts[0], parts[1], diagnosticCommand],
                 command.Equals("-okasoff", StringComparison.OrdinalIgnoreCase)
                     ? title
                     : title + " na " + parts[0] + " B")
-            : await RunLanvivioAsync([SelectedPort(), SelectedBaud(), SelectedAddress(), diagnosticCommand], title);
+            : await RunEngineAsync([SelectedPort(), SelectedBaud(), SelectedAddress(), diagnosticCommand], title);
 
         // Only a successful fault-code read ("-okas") opens the results window. The clear command
         // and other commands just log their output.
@@ -359,7 +359,7 @@ public partial class MainWindow
             ? "odczytanego sterownika"
             : _identifiedEcuDescription;
         var title = $"Kasowanie błędów: {ecu}";
-        if (!await RunLanvivioAsync([SelectedPort(), baud, address, ResolveDiagnosticCommand("-okasoff", address)], title))
+        if (!await RunEngineAsync([SelectedPort(), baud, address, ResolveDiagnosticCommand("-okasoff", address)], title))
         {
             return null;
         }
@@ -368,7 +368,7 @@ public partial class MainWindow
         // is queried again.
         await Task.Delay(1000);
         var readTitle = polish ? "Ponowny odczyt błędów - po skoku zapłonu" : "Re-reading fault codes - after ignition-off";
-        if (!await RunLanvivioAsync([SelectedPort(), baud, address, ResolveDiagnosticCommand("-okas", address)], readTitle))
+        if (!await RunEngineAsync([SelectedPort(), baud, address, ResolveDiagnosticCommand("-okas", address)], readTitle))
         {
             return null;
         }
