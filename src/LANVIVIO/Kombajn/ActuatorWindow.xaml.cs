@@ -54,8 +54,8 @@ public partial class ActuatorWindow : Window
         _next = next;
         _stop = stop;
         Title = T("Siłownik #1", "Actuator #1");
-        TargetText.Text = T($"{address}, {baud} baud", $"{address}, {baud} baud");
-        TestText.Text = T("Test 0", "Test 0");
+        TargetText.Text = $"{address}, {baud} baud";
+        TestText.Text = "Test 0";
         StateText.Text = T("Oczekiwanie", "Waiting");
         NextButton.Content = T("Dalej", "Next");
         EndButton.Content = T("Zakończ", "End");
@@ -91,9 +91,7 @@ public partial class ActuatorWindow : Window
             var name = m.Groups[1].Value.Trim();
             // Only the "VRCR" address keeps the device's step name, translated when a Polish entry
             // exists; every other address shows the test number instead.
-            if (_address == "VRCL")
-                name = T("pozycja ", "position ") + _rawTest;
-            else if (_address != "VRCR")
+            if (_address != "VRCR")
                 name = T("pozycja ", "position ") + _rawTest;
             else if (_polish && PolishNames.TryGetValue(name, out var pl))
                 name = pl;

@@ -236,7 +236,7 @@ public partial class MainWindow : Window
         if (spec is null) { ShowDemoOnly(); return; }
         // The click can re-enter while a modal dialog pumps messages, so a second run is refused
         // while the engine is busy.
-        if (EngineRunning) return;   // stale-click guard: a modal-dialog re-entry must not stack runs
+        if (EngineRunning) return;
 
         var temporaryOutput = Path.Combine(Path.GetTempPath(),
             $"lanvivio-demo-output-{Guid.NewGuid():N}.bin");

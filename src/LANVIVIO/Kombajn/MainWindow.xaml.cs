@@ -204,9 +204,9 @@ public partial class MainWindow
         FindStockFirmwareButton.IsEnabled = true;
         var runningBaud = ProfileBaudRate(_selectedProfile);
         var identifyCommand = _selectedProfile == "edc16x"
-            ? (SelectedPortIsHex() ? "-ods124qS2B1" : "-ods124qS2B1")
+            ? "-ods124qS2B1"
             : _selectedProfile == Cp34Profile
-                ? (SelectedPortIsHex() ? "-ocp34s2B2" : "-ocp34s2B2")
+                ? "-ocp34s2B2"
                 : "-ods111qs";
         // The address is always 7e0 here, whatever is chosen in AddressCombo. On failure the open
         // and immo buttons stay disabled.
@@ -255,7 +255,7 @@ public partial class MainWindow
         try
         {
             var command = _selectedProfile is Cp34Profile
-                ? SelectedPortIsHex() ? "-ocp34s2B8" : "-ocp34s2B8"
+                ? "-ocp34s2B8"
                 : "-ods111qs31156qLa";
             // CP34 takes just the command, while the other profiles append an extra "3e" argument
             // after it.
