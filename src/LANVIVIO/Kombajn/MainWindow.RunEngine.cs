@@ -1,16 +1,8 @@
 using System.Linq;
-using System.Text.Json;
 using System.Windows;
-using System.Windows.Documents;
-using System.Windows.Controls;
-using System.Windows.Media.Animation;
-using System.Windows.Interop;
-using WpfButton = System.Windows.Controls.Button;
 using LANVIVIO.Kombajn.Services;
 using App.Strings;
 using CommandLine;
-
-using System.Runtime.CompilerServices;
 
 namespace LANVIVIO.Kombajn;
 

@@ -1,7 +1,5 @@
 using App.Strings;
-using CommandLine;
 using LANVIVIO.Kombajn.Services;
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -10,10 +8,7 @@ using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using System.Windows.Controls.Primitives;
-using System.Windows.Input;
 using System.Windows.Media;
-using System.Windows.Threading;
 
 namespace LANVIVIO.Kombajn;
 
