@@ -41,7 +41,7 @@ public partial class MainWindow : Window
         {
             // Groups are lettered A, B, C by their position among the selected rows, not by row
             // number: with rows 1 and 3 enabled they get A and B.
-            block1.Add($"{StringTable.bZ()}{(char)(65 + i)}{StringTable.CachedString454()}");
+            block1.Add($"{StringTable.bZ()}{(char)('A' + i)}{StringTable.CachedString454()}");
             block1.Add(StringTable.CachedString455() + _measurementGroups[selectedIndices[i]].ToString(StringTable.bn()));
             // Three empty cells pad each group to five cells here, matching the marker cell plus
             // four values per group in the rows below.

@@ -240,7 +240,6 @@ public partial class MainWindow : Window
 
         var temporaryOutput = Path.Combine(Path.GetTempPath(),
             $"lanvivio-demo-output-{Guid.NewGuid():N}.bin");
-        var file = temporaryOutput;
         // The port and profile used by the read are captured now, for the
         // suggested file name.
         var readPort = SelectedPort();
@@ -248,14 +247,14 @@ public partial class MainWindow : Window
         var eepromReadCompleted = false;
         try
         {
-            if (!await RunEngineAsync(spec.BuildArguments(readPort, file), spec.Name))
+            if (!await RunEngineAsync(spec.BuildArguments(readPort, temporaryOutput), spec.Name))
                 return;
 
             // A successful run must have produced the read image. A truncated or
             // missing file is a bad read, never a saved result.
-            if (!File.Exists(file))
+            if (!File.Exists(temporaryOutput))
                 throw new FileNotFoundException("The engine completed without producing a read image file.");
-            var actualSize = new FileInfo(file).Length;
+            var actualSize = new FileInfo(temporaryOutput).Length;
             // Full dumps are accepted only at 512 KiB (524288 bytes) or 1 MiB (1048576 bytes); any
             // other length throws before the save dialog.
             if ((operation is "READDUMP" or "READMSA15") && actualSize != 512 * 1024 && actualSize != 1024 * 1024)
@@ -317,7 +316,7 @@ public partial class MainWindow : Window
             if (shown != true) return;   // cancelled: discard the temporary image
             // The temporary image is copied rather than moved, so the finally block below stays
             // the one place that removes it.
-            File.Copy(file, saveDialog.FileName, overwrite: true);
+            File.Copy(temporaryOutput, saveDialog.FileName, overwrite: true);
             LastOperationText.Text = spec.Name + ": " + Path.GetFileName(saveDialog.FileName);
             AppendLog("Result", LastOperationText.Text);
         }
